@@ -20,7 +20,11 @@ namespace GeneXus.Data
 
    public class GxDataStore : GeneXus.Data.NTier.IGxDataStore
    {
-      public GxDataStore( ) { Connection = new GxConnection(GxSettings.Get("DbFile")); }
+      public GxDataStore( )
+      {
+         string file = GxSettings.Get("DbFile") ?? "";
+         Connection = new GxConnection(System.Web.HttpRuntime.AppDomainAppPath == null ? file : System.IO.Path.Combine(System.Web.HttpRuntime.AppDomainAppPath, file));
+      }
       public GxConnection Connection { get; }
       public SmartCacheProvider SmartCacheProvider { get; } = new SmartCacheProvider();
    }
