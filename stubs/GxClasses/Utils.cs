@@ -22,7 +22,7 @@ namespace GeneXus.Utils
       public static string LTrim( string s ) => (s ?? "").TrimStart(' ');
       public static string Trim( string s ) => (s ?? "").Trim(' ');
       public static string Upper( string s ) => (s ?? "").ToUpperInvariant();
-      public static int Len( string s ) => (s ?? "").Length;
+      public static int Len( string s ) => RTrim(s).Length;
       public static int StrCmp( string a, string b ) => Math.Sign(string.CompareOrdinal(RTrim(a), RTrim(b)));
       public static string StringReplace( string s, string from, string to ) => string.IsNullOrEmpty(from) ? (s ?? "") : (s ?? "").Replace(from, to ?? "");
       /* 1-based, as GeneXus's SubStr */

@@ -61,7 +61,7 @@ namespace GeneXus.Http
       protected void AssignAttri( string cmpCtx, bool sendAjax, string name, string value ) { }
       protected void AssignProp( string cmpCtx, bool sendAjax, string control, string property, string value, bool sendProp ) { }
 
-      string Posted( string name ) => context.HttpContext?.Request.Form[name];
+      string Posted( string name ) => context.HttpContext?.Request.Unvalidated.Form[name];
       protected string cgiGet( string name ) => Posted(name) ?? "";
       protected string GetQueryString( ) => context.HttpContext?.Request.Url.Query.TrimStart('?') ?? "";
 
@@ -135,7 +135,7 @@ namespace GeneXus.Http
       {
          collection.GetType().GetMethod("FromJSonString").Invoke(collection, new object[] { json });
          int rows = (int)context.localUtil.CToN(cgiGet("nRC_GXsfl_" + grid), ",", ".");
-         long first = (long)context.localUtil.CToN(Posted(context.HttpContext.Request.Form.AllKeys.FirstOrDefault(k => k != null && k.EndsWith("_nFirstRecordOnPage")) ?? ""), ",", ".");
+         long first = (long)context.localUtil.CToN(Posted(context.HttpContext.Request.Unvalidated.Form.AllKeys.FirstOrDefault(k => k != null && k.EndsWith("_nFirstRecordOnPage")) ?? ""), ",", ".");
          MethodInfo item = collection.GetType().GetMethod("Item");
          int count = (int)collection.GetType().GetProperty("Count").GetValue(collection);
          for ( int r = 1; r <= rows && first + r <= count; r++ )
@@ -205,7 +205,7 @@ namespace GeneXus.Http
          sb.Append("</div>").Append(context.Output);
          sb.Append("<input type=\"hidden\" name=\"_EventName\" value=\"\">");
          foreach ( var h in context.Hiddens ) sb.Append("<input type=\"hidden\" name=\"").Append(Html(h.Key)).Append("\" value=\"").Append(Html(h.Value)).Append("\">");
-         string row = httpContext.Request.Form.AllKeys.Where(k => k != null && k.EndsWith("_ROW")).Select(k => httpContext.Request.Form[k]).FirstOrDefault() ?? "0";
+         string row = httpContext.Request.Unvalidated.Form.AllKeys.Where(k => k != null && k.EndsWith("_ROW")).Select(k => httpContext.Request.Unvalidated.Form[k]).FirstOrDefault() ?? "0";
          foreach ( var p in context.PopUps )
          {
             string ret = new JavaScriptSerializer().Serialize(p.Value.Select(v => v.ToString().StartsWith("GXV") ? v.ToString() : FieldOf(v.ToString())).ToArray());

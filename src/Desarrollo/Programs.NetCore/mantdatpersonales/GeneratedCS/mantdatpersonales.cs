@@ -252,6 +252,10 @@ namespace GeneXus.Programs
 					AV7FunAValor = context.localUtil.Format( AV25fechaAux, "99/99/99");
 					AssignAttri("", false, "AV7FunAValor", AV7FunAValor);
 				}
+				else
+				{
+					AV7FunAValor = AV23SDTMantDatPersAdicionalesItem.gxTpr_Funavalor;
+				}
 			}
 			else
 			{
