@@ -68,7 +68,7 @@ namespace MantDatPersonales.Tests
       Page Send( HttpRequestMessage r )
       {
          HttpResponseMessage m = http.SendAsync(r).Result;
-         return new Page { Status = (int)m.StatusCode, Html = m.Content.ReadAsStringAsync().Result, Location = m.Headers.Location?.ToString() };
+         return new Page { Status = (int)m.StatusCode, Html = m.Content.ReadAsStringAsync().Result, Location = m.Headers.Location?.OriginalString };
       }
 
       public Page Get( string url ) => Send(new HttpRequestMessage(HttpMethod.Get, url));

@@ -80,12 +80,12 @@ namespace GeneXus.Data.NTier
       public static void LoadDataStores( IGxContext context ) { }
    }
 
-   public enum GXType { Int16, Int32, Int64, Decimal, Number, Char, NChar, VarChar, NVarChar, LongVarChar, Date, DateTime, Boolean }
+   public enum GXType { Int16, Int32, Decimal, NChar, NVarChar, Date, DateTime }
 
    [Flags]
-   public enum GxErrorMask { GX_NOMASK = 0, GX_MASKNOTFOUND = 1, GX_MASKDUPKEY = 2, GX_MASKLOOPLOCK = 4 }
+   public enum GxErrorMask { GX_NOMASK = 0, GX_MASKLOOPLOCK = 4 }
 
-   public enum GxCacheFrequency { OFF, TIME_TO_TIME, HARDLY_EVER, ALMOST_NEVER }
+   public enum GxCacheFrequency { OFF }
 
    public class ParDef
    {
