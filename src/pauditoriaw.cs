@@ -136,9 +136,6 @@ namespace GeneXus.Programs
                               IFieldGetter rslt ,
                               Object[] buf )
       {
-         switch ( cursor )
-         {
-         }
       }
 
       void IDataStoreHelper.setParameters( int cursor ,
