@@ -379,9 +379,6 @@ namespace GeneXus.Programs
                }
             }
          );
-         AV71Pgmname = "MantDatPersonales";
-         /* GeneXus formulas. */
-         AV71Pgmname = "MantDatPersonales";
          context.Gx_err = 0;
       }
 

@@ -15,22 +15,14 @@ namespace MantDatPersonales.Tests
          string file = Path.Combine(Path.GetTempPath(), "mdp-" + Guid.NewGuid().ToString("N") + ".db");
          GxSettings.Set("DbFile", file);
          GxSettings.Set("ServerKey", "0123456789ABCDEF0123456789ABCDEF");
-         Exec(File.ReadAllText(Path.Combine(Root, "src/schema.sql")) + sql);
+         Scalar(File.ReadAllText(Path.Combine(Root, "src/schema.sql")) + sql);
          return new GxContext();
       }
 
-      public static void Exec( string sql )
+      /* Runs the statements on the test's database (or that file), the first value of the last one */
+      public static object Scalar( string sql, string file = null )
       {
-         using ( SqliteConnection c = new SqliteConnection("Data Source=" + GxSettings.Get("DbFile")) )
-         {
-            c.Open();
-            new SqliteCommand(sql, c).ExecuteNonQuery();
-         }
-      }
-
-      public static object Scalar( string sql )
-      {
-         using ( SqliteConnection c = new SqliteConnection("Data Source=" + GxSettings.Get("DbFile")) )
+         using ( SqliteConnection c = new SqliteConnection("Data Source=" + (file ?? GxSettings.Get("DbFile"))) )
          {
             c.Open();
             object v = new SqliteCommand(sql, c).ExecuteScalar();

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace MantDatPersonales.Tests
@@ -30,15 +29,7 @@ namespace MantDatPersonales.Tests
          throw new Exception("the host did not start");
       }
 
-      public static object Sql( string sql )
-      {
-         using ( SqliteConnection c = new SqliteConnection("Data Source=" + DbFile) )
-         {
-            c.Open();
-            object v = new SqliteCommand(sql, c).ExecuteScalar();
-            return v is DBNull ? null : v;
-         }
-      }
+      public static object Sql( string sql ) => Db.Scalar(sql, DbFile);
 
       public void Dispose( )
       {

@@ -1,8 +1,9 @@
 /* Stand-in for the GeneXus .NET runtime (not GeneXus's code): the context of a request or a procedure run,
    with session (ASP.NET's, or an in-memory one without a request), cookies, messages, data stores, popups
-   and the page output; and the base of the procedures. */
+   and the page output; the settings; and the base of the procedures. */
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Text;
 using System.Threading;
 using System.Web;
@@ -12,6 +13,18 @@ using GeneXus.Utils;
 
 namespace GeneXus.Application
 {
+   /* Settings: web.config appSettings, or what a test sets */
+   public static class GxSettings
+   {
+      static readonly Dictionary<string, string> overrides = new Dictionary<string, string>();
+      public static void Set( string key, string value ) { lock ( overrides ) overrides[key] = value; }
+      public static string Get( string key )
+      {
+         lock ( overrides ) if ( overrides.TryGetValue(key, out string v) ) return v;
+         return ConfigurationManager.AppSettings[key];
+      }
+   }
+
    public interface IGxSession
    {
       string Get( string key );

@@ -1,26 +1,9 @@
 /* Stand-in for the GeneXus .NET runtime (not GeneXus's code or algorithm): keys, Encrypt64/Decrypt64,
    checksums, signed tokens and hashes done with System.Security.Cryptography. The server key comes from
-   the setting "ServerKey" (web.config appSettings). */
+   the setting "ServerKey" (GxSettings). */
 using System;
-using System.Configuration;
-using System.Collections.Generic;
 using System.Security.Cryptography;
 using System.Text;
-
-namespace GeneXus.Application
-{
-   /* Settings: web.config appSettings, or what a test sets */
-   public static class GxSettings
-   {
-      static readonly Dictionary<string, string> overrides = new Dictionary<string, string>();
-      public static void Set( string key, string value ) { lock ( overrides ) overrides[key] = value; }
-      public static string Get( string key )
-      {
-         lock ( overrides ) if ( overrides.TryGetValue(key, out string v) ) return v;
-         return ConfigurationManager.AppSettings[key];
-      }
-   }
-}
 
 namespace GeneXus.Encryption
 {

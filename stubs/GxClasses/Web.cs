@@ -127,7 +127,7 @@ namespace GeneXus.Http
       string Token( object value, string pic )
       {
          if ( value is DateTime d ) return GetSecureSignedToken("", d, context);
-         if ( value is string s ) return GetSecureSignedToken("", StringUtil.RTrim(context.localUtil.Format(s, pic)), context);
+         if ( value is string s ) return GetSecureSignedToken("", context.localUtil.Format(s, pic), context);
          return GetSecureSignedToken("", context.localUtil.Format(System.Convert.ToDecimal(value), pic), context);
       }
 
