@@ -140,6 +140,19 @@ namespace GeneXus.Programs
 
       }
 
+      [XmlElement(ElementName = "FunNroCalle" )]
+      public string gxTpr_Funnrocalle
+      {
+         get {
+            return gxTv_SdtSDTDatPersonales_Funnrocalle ;
+         }
+
+         set {
+            gxTv_SdtSDTDatPersonales_Funnrocalle = value;
+         }
+
+      }
+
       [XmlElement(ElementName = "FunNroDepto" )]
       public string gxTpr_Funnrodepto
       {
@@ -190,6 +203,7 @@ namespace GeneXus.Programs
          gxTv_SdtSDTDatPersonales_Funemailinst = "";
          gxTv_SdtSDTDatPersonales_Funfecultactdatpers = DateTime.MinValue;
          gxTv_SdtSDTDatPersonales_Funlocalidad = "";
+         gxTv_SdtSDTDatPersonales_Funnrocalle = "";
          gxTv_SdtSDTDatPersonales_Funnrodepto = "";
          gxTv_SdtSDTDatPersonales_Funtelef = "";
          gxTv_SdtSDTDatPersonales_Compruebacambio = "";
@@ -205,6 +219,7 @@ namespace GeneXus.Programs
       protected string gxTv_SdtSDTDatPersonales_Funemailinst ;
       protected DateTime gxTv_SdtSDTDatPersonales_Funfecultactdatpers ;
       protected string gxTv_SdtSDTDatPersonales_Funlocalidad ;
+      protected string gxTv_SdtSDTDatPersonales_Funnrocalle ;
       protected string gxTv_SdtSDTDatPersonales_Funnrodepto ;
       protected string gxTv_SdtSDTDatPersonales_Funtelef ;
       protected string gxTv_SdtSDTDatPersonales_Compruebacambio ;

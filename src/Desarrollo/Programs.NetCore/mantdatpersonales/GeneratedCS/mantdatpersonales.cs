@@ -128,6 +128,7 @@ namespace GeneXus.Programs
 					AV46SDTDatPersonales.gxTpr_Funemailinst = AV45FunEmailInst;
 					AV46SDTDatPersonales.gxTpr_Funfecultactdatpers = AV8FunFecUltActDatPers;
 					AV46SDTDatPersonales.gxTpr_Funlocalidad = AV16FunLocalidad;
+					AV46SDTDatPersonales.gxTpr_Funnrocalle = AV17FunNroCalle;
 					AV46SDTDatPersonales.gxTpr_Funnrodepto = AV18FunNroDepto;
 					AV46SDTDatPersonales.gxTpr_Funtelef = AV19FunTelef;
 					AV47state = context.GetCookie( "auth_state");

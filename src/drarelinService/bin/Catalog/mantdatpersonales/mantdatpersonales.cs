@@ -244,6 +244,8 @@ namespace GeneXus.Programs
 						GxWebStd.gx_hidden_field( context, "gxhash_vFUNFECULTACTDATPERS", GetSecureSignedToken( "", AV8FunFecUltActDatPers, context));
 						AV16FunLocalidad = AV46SDTDatPersonales.gxTpr_Funlocalidad;
 						AssignAttri("", false, "AV16FunLocalidad", AV16FunLocalidad);
+						AV17FunNroCalle = AV46SDTDatPersonales.gxTpr_Funnrocalle;
+						AssignAttri("", false, "AV17FunNroCalle", AV17FunNroCalle);
 						AV18FunNroDepto = AV46SDTDatPersonales.gxTpr_Funnrodepto;
 						AssignAttri("", false, "AV18FunNroDepto", AV18FunNroDepto);
 						AV19FunTelef = AV46SDTDatPersonales.gxTpr_Funtelef;
