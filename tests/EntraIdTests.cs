@@ -19,7 +19,7 @@ namespace MantDatPersonales.Tests
          try
          {
             Browser b = new Browser().SignIn(1001, true);
-            Page r = b.Event("mantdatpersonales.aspx", b.Get("mantdatpersonales.aspx"), "ENTER", 0, "vFUNDEPTO", "Canelones", "vFUNNROCALLE", "1460");
+            Page r = b.Event("mantdatpersonales.aspx", b.Get("mantdatpersonales.aspx"), "ENTER", 0, "vFUNDEPTO", "Canelones", "vFUNNROCALLE", "1460", "CTLFUNAVALOR_0001", "Juancho");
             Assert.Equal(302, r.Status);
             Assert.StartsWith("http://127.0.0.1:8080/entraid/ejemplo-tenant/oauth2/v2.0/authorize?client_id=0b7c1d2e-3f40-4a5b-8c6d-7e8f90a1b2c3&redirect_uri=http%3a%2f%2f127.0.0.1%3a8080%2fpuenteauthpkcee.aspx&response_type=code", r.Location);
             Assert.Contains("&code_challenge_method=S256&state=", r.Location);
@@ -31,7 +31,8 @@ namespace MantDatPersonales.Tests
             Assert.Contains("Se han guardado los datos correctamente.", s.Messages);
             Assert.Equal("Canelones", Host.Sql("SELECT FunDepto FROM Funciona WHERE FunId = 1001"));
             Assert.Equal("1460", Host.Sql("SELECT FunNroCall FROM Funciona WHERE FunId = 1001"));
-            Assert.EndsWith("Domicilio-departamento = Canelones", (string)Host.Sql("SELECT AudTexto FROM Auditoria ORDER BY AudId DESC LIMIT 1"));
+            Assert.Equal("Juancho", Host.Sql("SELECT FunAValor FROM FunAtrVa WHERE FunId = 1001 AND FunAId = 1"));
+            Assert.EndsWith("Domicilio-departamento = Canelones, Apodo = Juancho", (string)Host.Sql("SELECT AudTexto FROM Auditoria ORDER BY AudId DESC LIMIT 1"));
 
             b = new Browser().SignIn(1001);
             Assert.StartsWith("pidecontrafun.aspx?", b.Event("mantdatpersonales.aspx", b.Get("mantdatpersonales.aspx"), "ENTER").PopUps[0]);

@@ -134,6 +134,7 @@ namespace GeneXus.Programs
 					AV47state = context.GetCookie( "auth_state");
 					AV46SDTDatPersonales.gxTpr_Compruebacambio = AV47state;
 					AV44WebSession.Set("SDTDatPErsonales", AV46SDTDatPersonales.ToXml(false, true, "", ""));
+					AV44WebSession.Set("SDTMantDatPersAdicionales", AV22SDTMantDatPersAdicionales.ToJSonString(false));
 					GXt_char4 = AV50json;
 					new obtenerjsonazurepkcee(context ).execute( out  GXt_char4) ;
 					AV50json = GXt_char4;
@@ -152,6 +153,7 @@ namespace GeneXus.Programs
 					else
 					{
 						AV44WebSession.Remove("SDTDatPErsonales");
+						AV44WebSession.Remove("SDTMantDatPersAdicionales");
 					}
 				}
 				else

@@ -250,7 +250,9 @@ namespace GeneXus.Programs
 						AssignAttri("", false, "AV18FunNroDepto", AV18FunNroDepto);
 						AV19FunTelef = AV46SDTDatPersonales.gxTpr_Funtelef;
 						AssignAttri("", false, "AV19FunTelef", AV19FunTelef);
+						AV22SDTMantDatPersAdicionales.FromJSonString(AV44WebSession.Get("SDTMantDatPersAdicionales"));
 					}
+					AV44WebSession.Remove("SDTMantDatPersAdicionales");
 				}
 				if ( String.IsNullOrEmpty(StringUtil.RTrim( AV45FunEmailInst)) || ( StringUtil.StrCmp(AV45FunEmailInst, "") == 0 ) )
 				{
