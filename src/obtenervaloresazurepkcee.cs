@@ -50,28 +50,28 @@ namespace GeneXus.Programs
 			context.Gx_err = 0;
 		}
 
-		public void execute( string aP0_fitro ,
+		public void execute( string aP0_filtro ,
 							 out string aP1_campo )
 		{
-			this.AV17fitro = aP0_fitro;
+			this.AV17filtro = aP0_filtro;
 			this.AV18campo = "" ;
 			initialize();
 			executePrivate();
 			aP1_campo=this.AV18campo;
 		}
 
-		public string executeUdp( string aP0_fitro )
+		public string executeUdp( string aP0_filtro )
 		{
-			execute(aP0_fitro, out aP1_campo);
+			execute(aP0_filtro, out aP1_campo);
 			return AV18campo ;
 		}
 
-		public void executeSubmit( string aP0_fitro ,
+		public void executeSubmit( string aP0_filtro ,
 								   out string aP1_campo )
 		{
 			obtenervaloresazurepkcee objobtenervaloresazurepkcee;
 			objobtenervaloresazurepkcee = new obtenervaloresazurepkcee();
-			objobtenervaloresazurepkcee.AV17fitro = aP0_fitro;
+			objobtenervaloresazurepkcee.AV17filtro = aP0_filtro;
 			objobtenervaloresazurepkcee.AV18campo = "" ;
 			objobtenervaloresazurepkcee.context.SetSubmitInitialConfig(context);
 			objobtenervaloresazurepkcee.initialize();
@@ -103,37 +103,37 @@ namespace GeneXus.Programs
 			AV13isOk = AV22AzureAdSettingsPKCE.FromJSonFile(AV9File, null) ;
 			if ( AV13isOk )
 			{
-				if ( StringUtil.StrCmp(AV17fitro, "ProcessUri") == 0 )
+				if ( StringUtil.StrCmp(AV17filtro, "ProcessUri") == 0 )
 				{
 					AV18campo = AV23httpRequest.BaseURL + "process_tokenpkcee.aspx";
 				}
-				else if ( StringUtil.StrCmp(AV17fitro, "LogoutUri") == 0 )
+				else if ( StringUtil.StrCmp(AV17filtro, "LogoutUri") == 0 )
 				{
 					AV18campo = AV23httpRequest.BaseURL + "fennovan.aspx";
 				}
-				else if ( StringUtil.StrCmp(AV17fitro, "RedirectUri") == 0 )
+				else if ( StringUtil.StrCmp(AV17filtro, "RedirectUri") == 0 )
 				{
 					AV18campo = AV23httpRequest.BaseURL + "puenteauthpkcee.aspx";
 				}
-				else if ( StringUtil.StrCmp(AV17fitro, "ClientId") == 0 )
+				else if ( StringUtil.StrCmp(AV17filtro, "ClientId") == 0 )
 				{
 					GXt_char1 = AV18campo;
 					new GeneXus.Programs.pdecryp64entraid(context ).execute( AV22AzureAdSettingsPKCE.gxTpr_Clientid, out  GXt_char1) ;
 					AV18campo = GXt_char1;
 				}
-				else if ( StringUtil.StrCmp(AV17fitro, "TenantId") == 0 )
+				else if ( StringUtil.StrCmp(AV17filtro, "TenantId") == 0 )
 				{
 					GXt_char1 = AV18campo;
 					new GeneXus.Programs.pdecryp64entraid(context ).execute( AV22AzureAdSettingsPKCE.gxTpr_Tenantid, out  GXt_char1) ;
 					AV18campo = GXt_char1;
 				}
-				else if ( StringUtil.StrCmp(AV17fitro, "Instance") == 0 )
+				else if ( StringUtil.StrCmp(AV17filtro, "Instance") == 0 )
 				{
 					GXt_char1 = AV18campo;
 					new GeneXus.Programs.pdecryp64entraid(context ).execute( AV22AzureAdSettingsPKCE.gxTpr_Instance, out  GXt_char1) ;
 					AV18campo = GXt_char1;
 				}
-				else if ( StringUtil.StrCmp(AV17fitro, "ClientSecret") == 0 )
+				else if ( StringUtil.StrCmp(AV17filtro, "ClientSecret") == 0 )
 				{
 					GXt_char1 = AV18campo;
 					new GeneXus.Programs.pdecryp64entraid(context ).execute( AV22AzureAdSettingsPKCE.gxTpr_Clientsecret, out  GXt_char1) ;
@@ -159,7 +159,7 @@ namespace GeneXus.Programs
 
 		private short AV21retN ;
 		private string AV18campo ;
-		private string AV17fitro ;
+		private string AV17filtro ;
 		private string AV16path ;
 		private string GXt_char1 ;
 		private bool AV13isOk ;
