@@ -1,11 +1,10 @@
 using GeneXus.Http;
-using GeneXus.Osql;
 using GeneXus.Utils;
 using System;
 using System.Web.SessionState;
 namespace GeneXus.Programs {
 	public partial class mantdatpersonales : GXDataArea, IRequiresSessionState
-                        {
+	{
 		protected void E163M2( )
 		{
 			AV57GXV1 = (int)(nGXsfl_77_idx+GRID1_nFirstRecordOnPage);

@@ -303,7 +303,7 @@ namespace GeneXus.Programs
 			}
 			else
 			{
-				lblTbayuda_Caption = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)(AV22SDTMantDatPersAdicionales.CurrentItem)).gxTpr_Funaayuda ?? "";
+				lblTbayuda_Caption = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)(AV22SDTMantDatPersAdicionales.CurrentItem)).gxTpr_Funaayuda;
 				AssignProp("", false, lblTbayuda_Internalname, "Caption", lblTbayuda_Caption, true);
 			}
 			AV37FunAAyuda = ((SdtSDTMantDatPersAdicionales_SDTMantDatPersAdicionalesItem)(AV22SDTMantDatPersAdicionales.CurrentItem)).gxTpr_Funaayuda;

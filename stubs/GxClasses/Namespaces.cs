@@ -16,7 +16,6 @@ namespace GeneXus.Security { internal static class NamespaceMarker { } }
 namespace GeneXus.Services { internal static class NamespaceMarker { } }
 namespace GeneXus.WebSockets { internal static class NamespaceMarker { } }
 namespace GeneXus.Http.HttpResult { internal static class NamespaceMarker { } }
-namespace GeneXus.Osql { internal static class NamespaceMarker { } }
 namespace GeneXus.Metadata { internal static class NamespaceMarker { } }
 namespace GeneXus.Web.Security { internal static class NamespaceMarker { } }
 namespace GeneXus.Db { internal static class NamespaceMarker { } }
